@@ -3,7 +3,7 @@ using HarmonyLib;
 namespace BuilderPlus;
 
 /// <summary>
-/// The mod's start: the game calls Load when it loads the mod, which applies the mod's Harmony patches
+/// The mod's start: the game calls Load when it loads the mod
 /// </summary>
 public class Mod
 {

@@ -13,6 +13,8 @@ namespace BuilderPlus;
 [HarmonyPatch(typeof(FontManager), nameof(FontManager.RegenerateFonts))]
 public class LoadIconFont
 {
+    static readonly ushort[] GlyphRange = GC.AllocateArray<ushort>(3, pinned: true);
+
     static unsafe void Postfix()
     {
         try
@@ -21,7 +23,7 @@ public class LoadIconFont
             ImFontAtlasPtr io = ImGui.GetIO().Fonts;
 
             // Define font's range - the Unicode private use area holding the icons
-            Span<ushort> range = stackalloc ushort[3];
+            Span<ushort> range = GlyphRange;
             range[0] = 0xe000; // 57344
             range[1] = 0xF8FF; // 63743
             range[2] = 0;      // Terminate the array
