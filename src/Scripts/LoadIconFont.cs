@@ -20,7 +20,7 @@ public class LoadIconFont
         try
         {
             // Get ImGui io to load new font in Game's font atlas
-            ImFontAtlasPtr io = ImGui.GetIO().Fonts;
+            ImFontAtlasPtr atlas = ImGui.GetIO().Fonts;
 
             // Define font's range - the Unicode private use area holding the icons
             Span<ushort> range = GlyphRange;
@@ -39,7 +39,7 @@ public class LoadIconFont
             };
 
             // Load font!
-            io.AddFontFromFileTTF(
+            atlas.AddFontFromFileTTF(
                 (ImString)"Content/BuilderPlus/fa-solid-900.ttf",
                 KSA.GameSettings.GetFontSize(),
                 &config,
